@@ -13,8 +13,6 @@ namespace GV55
 {
     public partial class MainForm : Form , IDisposable
     {
-        private System.ComponentModel.IContainer components = null;
-
         public ManagementEventWatcher MEW_WatchCreation = null;
         public ManagementEventWatcher MEW_WatchDeletion = null;
 
@@ -617,6 +615,11 @@ namespace GV55
 
             Torvanor_Device_Management.Properties.Settings.Default.LastOpenComPort = strPortName;
             Torvanor_Device_Management.Properties.Settings.Default.Save();
+        }
+
+        private void UpdateExecutiveStatus(string status, CommandStatus parm)
+        {
+            UpdateExecutiveStatus(status, parm, "");
         }
 
         /// <summary>

@@ -364,6 +364,14 @@ namespace GV55
             return iSelected;
         }
         /// <summary>
+        /// Rebuilds the preview without storing the command: an empty input type is no send.
+        /// </summary>
+        private void UpdateCommandBoxInner(object cmdHead, object reserved)
+        {
+            UpdateCommandBoxInner(cmdHead, reserved, "");
+        }
+
+        /// <summary>
         /// Rebuilds one command from the controls of the tab named by cmdHead and shows it in
         /// TB_Command. reserved carries the pending ItemCheck, and nouse is the input type.
         /// </summary>
