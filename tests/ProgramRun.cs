@@ -1,0 +1,168 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GV55;
+using Torvanor_Device_Management.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Torvanor.Tests
+{
+    /// <summary>
+    /// Runs Program.Main on its own UI thread, as the program starts, and drives MainForm from the
+    /// test thread through Invoke.
+    /// </summary>
+    public sealed class ProgramRun : IDisposable
+    {
+        private readonly Thread uiThread;
+
+        public MainForm Form { get; private set; }
+
+        public ProgramRun(bool autoShowConnectionSetting = false, int timeoutSeconds = 10)
+        {
+            Settings.Default.Reset();
+            Settings.Default.AutoShowConnectionSetting = autoShowConnectionSetting;
+            Settings.Default.TimeoutForCommandExecuting = timeoutSeconds;
+            Program.strPassword = "torvanorDM";
+            Program.mainForm = null;
+            MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            uiThread = new Thread(() => main.Invoke(null, null));
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
+            WaitFor(() => Program.mainForm != null && Program.mainForm.IsHandleCreated && Program.mainForm.bInitComplete);
+            Form = Program.mainForm;
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting");
+                Thread.Sleep(50);
+            }
+        }
+
+        public T Ui<T>(Func<T> func)
+        {
+            return (T)Form.Invoke(func);
+        }
+
+        public void Ui(Action action)
+        {
+            Form.Invoke(action);
+        }
+
+        /// <summary>
+        /// Starts an action that may open a modal dialog, without waiting for it.
+        /// </summary>
+        public void Post(Action action)
+        {
+            Form.BeginInvoke(action);
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            MethodInfo info = typeof(MainForm).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length
+                    && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
+            return Ui(() => info.Invoke(Form, args));
+        }
+
+        /// <summary>
+        /// Clicks a handler of MainForm that may open a modal dialog.
+        /// </summary>
+        public void Click(string handler)
+        {
+            MethodInfo info = typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            Post(() => info.Invoke(Form, new object[] { null, EventArgs.Empty }));
+        }
+
+        public T Get<T>(string field)
+        {
+            FieldInfo info = typeof(MainForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return Ui(() => (T)info.GetValue(Form));
+        }
+
+        public T WaitForDialog<T>() where T : Form
+        {
+            T dialog = null;
+            WaitFor(() => (dialog = Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null);
+            return dialog;
+        }
+
+        /// <summary>
+        /// Waits for the next prompt, answers it and returns its message.
+        /// </summary>
+        public string AnswerPrompt(DialogResult answer = DialogResult.OK)
+        {
+            GVMessageBox box = WaitForDialog<GVMessageBox>();
+            return Ui(() =>
+            {
+                string text = box.Controls.OfType<Label>().First().Text;
+                box.DialogResult = answer;
+                return text;
+            });
+        }
+
+        /// <summary>
+        /// Opens the port as the Connection Setting dialog does and waits for the first command.
+        /// </summary>
+        public void Connect(string port)
+        {
+            Ui(() => Form.OpenComPort(port, "115200", false, false));
+            WaitForLogRow("Read IMEI & Version", "OK");
+        }
+
+        public ListViewItem WaitForLogRow(string text, string status, int seconds = 20)
+        {
+            ListView log = Get<ListView>("LV_ATLog");
+            ListViewItem row = null;
+            WaitFor(() => (row = Ui(() => log.Items.Cast<ListViewItem>().LastOrDefault(i => i.SubItems[1].Text == text && i.SubItems[3].Text == status))) != null, seconds);
+            return row;
+        }
+
+        public void Dispose()
+        {
+            if (uiThread.IsAlive)
+            {
+                Post(() => Form.Close());
+                uiThread.Join(20000);
+            }
+            Program.mutexApp.Dispose();
+            Program.mutexApp = null;
+        }
+    }
+
+    /// <summary>
+    /// The device stand-in behind a pseudo-terminal, as stubs/run-with-unit.sh starts it. A null
+    /// program gives a port where nothing answers.
+    /// </summary>
+    public sealed class Unit : IDisposable
+    {
+        private static int count;
+        private readonly Process socat;
+
+        public string Port { get; private set; }
+
+        public Unit(bool answers = true)
+        {
+            Port = string.Format("/tmp/torvanor-test-{0}-{1}", Process.GetCurrentProcess().Id, ++count);
+            string standIn = Path.Combine(Path.GetDirectoryName(typeof(Unit).Assembly.Location), "DeviceStandIn.exe");
+            string other = answers ? string.Format("EXEC:\"mono {0}\"", standIn) : "SYSTEM:\"cat >/dev/null\"";
+            socat = Process.Start(new ProcessStartInfo("socat", string.Format("PTY,link={0},raw,echo=0 {1}", Port, other)) { UseShellExecute = false });
+            ProgramRun.WaitFor(() => File.Exists(Port));
+        }
+
+        public void Dispose()
+        {
+            if (!socat.HasExited) socat.Kill();
+            socat.WaitForExit();
+        }
+    }
+}
