@@ -88,6 +88,16 @@ namespace BSE.Windows.Forms
             }
         }
 
+        /// <summary>
+        /// A panel shows only in an XPanderPanelList; one placed inside another panel stays hidden,
+        /// so it does not cover that panel's caption.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is XPanderPanel) e.Control.Visible = false;
+        }
+
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
