@@ -142,6 +142,7 @@ namespace GV55
                 // Needs at least two body fields. Element 1 is passed first and element 0 second.
                 if (((string[])bodys).Length >= 2)
                 {
+                    Program.Device_ProtocolVer = ((string[])bodys)[0];
                     UpdateCurrentStatus(((string[])bodys)[1], ((string[])bodys)[0], "");
                 }
             }
