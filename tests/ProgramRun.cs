@@ -119,12 +119,30 @@ namespace Torvanor.Tests
             WaitForLogRow("Read IMEI & Version", "OK");
         }
 
-        public ListViewItem WaitForLogRow(string text, string status, int seconds = 20)
+        /// <summary>
+        /// Waits for a row of the operation log with this text and status, from row 'after' on.
+        /// </summary>
+        public ListViewItem WaitForLogRow(string text, string status, int after = 0)
         {
             ListView log = Get<ListView>("LV_ATLog");
             ListViewItem row = null;
-            WaitFor(() => (row = Ui(() => log.Items.Cast<ListViewItem>().LastOrDefault(i => i.SubItems[1].Text == text && i.SubItems[3].Text == status))) != null, seconds);
+            WaitFor(() => (row = Ui(() => log.Items.Cast<ListViewItem>().Skip(after).LastOrDefault(i => i.SubItems[1].Text == text && i.SubItems[3].Text == status))) != null);
             return row;
+        }
+
+        public int LogRowCount()
+        {
+            return Ui(() => Get<ListView>("LV_ATLog").Items.Count);
+        }
+
+        public string Status()
+        {
+            return Ui(() => Get<ToolStripStatusLabel>("TSSB_CurrentStatus").Text);
+        }
+
+        public Control Field(string name)
+        {
+            return Get<Control>(name);
         }
 
         public void Dispose()
@@ -153,7 +171,7 @@ namespace Torvanor.Tests
         public Unit(bool answers = true)
         {
             Port = string.Format("/tmp/torvanor-test-{0}-{1}", Process.GetCurrentProcess().Id, ++count);
-            string standIn = Path.Combine(Path.GetDirectoryName(typeof(Unit).Assembly.Location), "DeviceStandIn.exe");
+            string standIn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
             string other = answers ? string.Format("EXEC:\"mono {0}\"", standIn) : "SYSTEM:\"cat >/dev/null\"";
             socat = Process.Start(new ProcessStartInfo("socat", string.Format("PTY,link={0},raw,echo=0 {1}", Port, other)) { UseShellExecute = false });
             ProgramRun.WaitFor(() => File.Exists(Port));
