@@ -239,7 +239,7 @@ namespace GV55
                     for (int i = 0; i < lvic.Count; i++)
                     {
                         ATCommand atc = (ATCommand)lvic[i].Tag;
-                        sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[1], atc.Status, atc.Result, atc.SendTime));
+                        sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[5], atc.Status, atc.Result, atc.SendTime));
                     }
                 }
                 else
@@ -250,7 +250,7 @@ namespace GV55
                     for (int i = 0; i < lvis.Count; i++)
                     {
                         ATCommand atc = (ATCommand)lvis[i].Tag;
-                        sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[1], atc.Status, atc.Result, atc.SendTime));
+                        sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[5], atc.Status, atc.Result, atc.SendTime));
                     }
                 }
                 sw.Close();
