@@ -216,10 +216,11 @@ namespace GV55
                         switch (aNode.Attributes["Type"].InnerText)
                         {
                             case "GTRTO":
-                                if (int.TryParse(aNode.Attributes["SubCommand"].InnerText, out i))
+                                if (int.TryParse(aNode.Attributes["SubCommand"].InnerText, System.Globalization.NumberStyles.HexNumber, null, out i))
                                 {
-                                    // A decimal 2 selects index 0 and 241 selects index 1. Any
-                                    // other number leaves the current selection as it is.
+                                    // The value is saved in hex: 2 selects index 0 and F1 (241)
+                                    // selects index 1. Any other number leaves the current
+                                    // selection as it is.
                                     switch (i)
                                     {
                                         case 2:
