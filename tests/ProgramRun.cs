@@ -111,6 +111,20 @@ namespace Torvanor.Tests
         }
 
         /// <summary>
+        /// Answers the open file dialog as the user does: types the path and presses Save or Open.
+        /// </summary>
+        public void AnswerFileDialog(string path)
+        {
+            Form dialog = null;
+            WaitFor(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm"))) != null);
+            Ui(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Visible && (b.Text == "Save" || b.Text == "Open")).PerformClick();
+            });
+        }
+
+        /// <summary>
         /// Opens the port as the Connection Setting dialog does and waits for the first command.
         /// </summary>
         public void Connect(string port)
