@@ -86,6 +86,7 @@ namespace Torvanor.Tests
             ClickLink("LL_GTUPD");
             TextBox url = run.Get<TextBox>("TB_DownloadURL_GTUPD");
             Button execute = run.Get<Button>("btnExecuteCmd");
+            Assert.Equal("AT+GTUPD=torvanorDM,0,0,20,0,,,,0,0,0,,380,FFFF$", Command());
             int room = 179 - Command().Length;
             run.Ui(() => url.Text = new string('u', room));
             Assert.Equal(179, Command().Length);
