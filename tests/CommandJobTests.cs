@@ -20,7 +20,15 @@ namespace Torvanor.Tests
         public CommandJobTests()
         {
             Directory.CreateDirectory(folder);
-            run.Connect(unit.Port);
+            try
+            {
+                run.Connect(unit.Port);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public void Dispose()
@@ -93,7 +101,7 @@ namespace Torvanor.Tests
             SelectPage("TP_GTDMS");
             Set("TB_NewPassword_GB_GTDMS", "newpass1");
             Assert.Equal("Save settings successfully", WritePage("TP_GTDMS"));
-            Assert.StartsWith("AT+GTDMS=newpass1,", Text("TB_Command"));
+            ProgramRun.WaitFor(() => Text("TB_Command").StartsWith("AT+GTDMS=newpass1,"));
             Assert.Equal("Read settings successfully", ReadPage("TP_GTUPD"));
             Assert.StartsWith("AT+GTUPD=newpass1,", Text("TB_Command"));
         }

@@ -17,6 +17,7 @@ namespace Torvanor.Tests
             using (Unit unit = new Unit())
             using (ProgramRun run = new ProgramRun())
             {
+                File.Delete(Program.strCurrentLogFilePath);
                 run.Click("TSMI_ConnectionSetting_Click");
                 ConnectionSetting dialog = run.WaitForDialog<ConnectionSetting>();
                 ComboBox port = run.Ui(() => dialog.Controls.OfType<ComboBox>().First());
@@ -25,6 +26,7 @@ namespace Torvanor.Tests
                 run.Post(() => ok.PerformClick());
                 Assert.StartsWith("Sorry, there are some issues with /tmp/torvanor-no-such-port", run.AnswerPrompt());
                 Assert.Null(run.Ui(() => run.Form.spCOM));
+                Assert.Contains("The port '/tmp/torvanor-no-such-port' does not exist", File.ReadAllText(Program.strCurrentLogFilePath));
                 Assert.True(run.Ui(() => dialog.Visible));
 
                 run.Ui(() =>

@@ -34,8 +34,14 @@ namespace Torvanor.Tests
             uiThread = new Thread(() => main.Invoke(null, null));
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.Start();
-            WaitFor(() => Program.mainForm != null && Program.mainForm.IsHandleCreated && Program.mainForm.bInitComplete);
-            Form = Program.mainForm;
+            try
+            {
+                WaitFor(() => Program.mainForm != null && Program.mainForm.IsHandleCreated && Program.mainForm.bInitComplete);
+            }
+            finally
+            {
+                Form = Program.mainForm;
+            }
         }
 
         public static void WaitFor(Func<bool> condition, int seconds = 20)
@@ -159,13 +165,22 @@ namespace Torvanor.Tests
             return Get<Control>(name);
         }
 
+        /// <summary>
+        /// Cancels the dialogs still open, closes the program and waits for its thread to end.
+        /// </summary>
         public void Dispose()
         {
-            if (uiThread.IsAlive)
+            if (Form != null && uiThread.IsAlive)
             {
+                WaitFor(() => Ui(() =>
+                {
+                    Form[] dialogs = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray();
+                    foreach (Form dialog in dialogs) dialog.DialogResult = DialogResult.Cancel;
+                    return dialogs.Length == 0;
+                }));
                 Post(() => Form.Close());
-                uiThread.Join(20000);
             }
+            Assert.True(uiThread.Join(20000), "the program did not end");
             Program.mutexApp.Dispose();
             Program.mutexApp = null;
         }
