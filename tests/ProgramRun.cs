@@ -34,22 +34,16 @@ namespace Torvanor.Tests
             uiThread = new Thread(() => main.Invoke(null, null));
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.Start();
-            try
-            {
-                WaitFor(() => Program.mainForm != null && Program.mainForm.IsHandleCreated && Program.mainForm.bInitComplete);
-            }
-            finally
-            {
-                Form = Program.mainForm;
-            }
+            WaitFor(() => Program.mainForm != null && Program.mainForm.IsHandleCreated && Program.mainForm.bInitComplete);
+            Form = Program.mainForm;
         }
 
-        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        public static void WaitFor(Func<bool> condition)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting");
+                Assert.True(watch.Elapsed.TotalSeconds < 20, "timed out waiting");
                 Thread.Sleep(50);
             }
         }
@@ -72,16 +66,17 @@ namespace Torvanor.Tests
             Form.BeginInvoke(action);
         }
 
+        /// <summary>
+        /// Calls a method of MainForm on its thread and waits for it.
+        /// </summary>
         public object Call(string method, params object[] args)
         {
-            MethodInfo info = typeof(MainForm).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(m => m.Name == method && m.GetParameters().Length == args.Length
-                    && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
+            MethodInfo info = typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             return Ui(() => info.Invoke(Form, args));
         }
 
         /// <summary>
-        /// Clicks a handler of MainForm that may open a modal dialog.
+        /// Clicks a handler of MainForm that may open a modal dialog, without waiting for it.
         /// </summary>
         public void Click(string handler)
         {
@@ -187,8 +182,8 @@ namespace Torvanor.Tests
     }
 
     /// <summary>
-    /// The device stand-in behind a pseudo-terminal, as stubs/run-with-unit.sh starts it. A null
-    /// program gives a port where nothing answers.
+    /// The device stand-in behind a pseudo-terminal, as stubs/run-with-unit.sh starts it; with
+    /// answers false, nothing answers on the port.
     /// </summary>
     public sealed class Unit : IDisposable
     {
@@ -201,6 +196,7 @@ namespace Torvanor.Tests
         {
             Port = string.Format("/tmp/torvanor-test-{0}-{1}", Process.GetCurrentProcess().Id, ++count);
             string standIn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
+            File.Delete(Port);
             string other = answers ? string.Format("EXEC:\"mono {0}\"", standIn) : "SYSTEM:\"cat >/dev/null\"";
             socat = Process.Start(new ProcessStartInfo("socat", string.Format("PTY,link={0},raw,echo=0 {1}", Port, other)) { UseShellExecute = false });
             ProgramRun.WaitFor(() => File.Exists(Port));
@@ -210,6 +206,7 @@ namespace Torvanor.Tests
         {
             if (!socat.HasExited) socat.Kill();
             socat.WaitForExit();
+            File.Delete(Port);
         }
     }
 }
