@@ -38,11 +38,6 @@ namespace Torvanor.Tests
             Directory.Delete(folder, true);
         }
 
-        private void SelectPage(string page)
-        {
-            run.Ui(() => run.Get<TabControl>("TC_MainLayout").SelectedTab = run.Get<TabPage>(page));
-        }
-
         private void Set(string field, object value)
         {
             run.Ui(() =>
@@ -61,14 +56,14 @@ namespace Torvanor.Tests
 
         private string ReadPage(string page)
         {
-            SelectPage(page);
+            run.SelectPage(page);
             run.Click("btnRead_Click");
             return run.AnswerPrompt();
         }
 
         private string WritePage(string page)
         {
-            SelectPage(page);
+            run.SelectPage(page);
             run.Click("btnExecuteCmd_Click");
             return run.AnswerPrompt();
         }
@@ -83,14 +78,14 @@ namespace Torvanor.Tests
             };
             for (int i = 0; i < writes.GetLength(0); i++)
             {
-                SelectPage(writes[i, 0]);
+                run.SelectPage(writes[i, 0]);
                 Set(writes[i, 1], writes[i, 2]);
                 Assert.Equal("Save settings successfully", WritePage(writes[i, 0]));
                 Set(writes[i, 1], "1");
                 Assert.Equal("Read settings successfully", ReadPage(writes[i, 0]));
                 Assert.Equal(writes[i, 2], Text(writes[i, 1]));
             }
-            SelectPage("TP_GTRTO");
+            run.SelectPage("TP_GTRTO");
             Set("CB_SubCommand_GB_GTRTO_BasicSetting", 1);
             Assert.Equal("Save settings successfully", WritePage("TP_GTRTO"));
         }
@@ -98,7 +93,7 @@ namespace Torvanor.Tests
         [Fact]
         public void GtdmsWriteWithANewPasswordMakesLaterCommandsUseIt()
         {
-            SelectPage("TP_GTDMS");
+            run.SelectPage("TP_GTDMS");
             Set("TB_NewPassword_GB_GTDMS", "newpass1");
             Assert.Equal("Save settings successfully", WritePage("TP_GTDMS"));
             ProgramRun.WaitFor(() => Text("TB_Command").StartsWith("AT+GTDMS=newpass1,"));
@@ -126,16 +121,16 @@ namespace Torvanor.Tests
         {
             run.Click("TSB_RealAllConfiguration_Click");
             run.AnswerPrompt();
-            SelectPage("TP_GTDMS");
+            run.SelectPage("TP_GTDMS");
             Set("NUD_ServerPort_GB_GTDMS", 1234);
-            SelectPage("TP_GTUPD");
+            run.SelectPage("TP_GTUPD");
             Set("TB_DownloadUserName_GTUPD", "user2");
             Assert.True(run.Ui(() => run.Get<ToolStripButton>("TSSB_ExecuteAll").Enabled));
             run.Click("TSSB_ExecuteAll_Click");
             Assert.Equal("Write all settings successfully.", run.AnswerPrompt());
 
             Set("TB_DownloadUserName_GTUPD", "x");
-            SelectPage("TP_GTDMS");
+            run.SelectPage("TP_GTDMS");
             Set("NUD_ServerPort_GB_GTDMS", 1);
             run.Click("TSB_RealAllConfiguration_Click");
             run.AnswerPrompt();
@@ -162,9 +157,9 @@ namespace Torvanor.Tests
         [Fact]
         public void SaveAllWritesTheConfigFileAndTheCommandFile()
         {
-            SelectPage("TP_GTDMS");
+            run.SelectPage("TP_GTDMS");
             Set("TB_ServerIP_GB_GTDMS", "a&b");
-            SelectPage("TP_GTUPD");
+            run.SelectPage("TP_GTUPD");
             Set("TB_IdentifierNumber_GTUPD", "1A");
             string file = SaveAll();
 
@@ -180,9 +175,9 @@ namespace Torvanor.Tests
         [Fact]
         public void LoadAllFromFileFillsEveryPage()
         {
-            SelectPage("TP_GTRTO");
+            run.SelectPage("TP_GTRTO");
             Set("CB_SubCommand_GB_GTRTO_BasicSetting", 1);
-            SelectPage("TP_GTDMS");
+            run.SelectPage("TP_GTDMS");
             Set("TB_ServerIP_GB_GTDMS", "saved.torvanor.test");
             Set("NUD_ConnectionLife_GB_GTDMS", 99);
             Set("TB_DownloadUrl_GTUPC", "http://saved/upc");
@@ -272,7 +267,7 @@ namespace Torvanor.Tests
                 options.Controls.OfType<CheckBox>().Single(b => b.Text.StartsWith("Hide")).Checked = true;
                 options.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
             });
-            SelectPage("TP_GTDMS");
+            run.SelectPage("TP_GTDMS");
             run.Click("btnRead_Click");
             run.WaitForLogRow("Read GTDMS", "OK");
             Assert.False(run.Ui(() => Application.OpenForms.OfType<GVMessageBox>().Any()));

@@ -72,7 +72,7 @@ namespace Torvanor.Tests
             using (ProgramRun run = new ProgramRun())
             {
                 run.Connect(unit.Port);
-                run.Ui(() => run.Get<TabControl>("TC_MainLayout").SelectedTab = run.Get<TabPage>("TP_GTDMS"));
+                run.SelectPage("TP_GTDMS");
                 run.Click("btnRead_Click");
                 Assert.Equal("Read settings successfully", run.AnswerPrompt());
                 Assert.Equal("dms.torvanor.test", run.Ui(() => run.Field("TB_ServerIP_GB_GTDMS").Text));
@@ -101,7 +101,7 @@ namespace Torvanor.Tests
             {
                 run.Connect(unit.Port);
                 Program.strPassword = "wrong";
-                run.Ui(() => run.Get<TabControl>("TC_MainLayout").SelectedTab = run.Get<TabPage>("TP_GTUPD"));
+                run.SelectPage("TP_GTUPD");
                 run.Click("btnRead_Click");
                 Assert.Equal("Read settings failed. The reason is PasswordError", run.AnswerPrompt());
                 run.WaitForLogRow("Read GTUPD", "Password error");
@@ -116,7 +116,7 @@ namespace Torvanor.Tests
             {
                 run.Ui(() => run.Form.OpenComPort(unit.Port, "115200", false, false));
                 run.WaitForLogRow("Read IMEI & Version", "Execution timeout");
-                run.Ui(() => run.Get<TabControl>("TC_MainLayout").SelectedTab = run.Get<TabPage>("TP_GTDMS"));
+                run.SelectPage("TP_GTDMS");
                 run.Click("btnRead_Click");
                 Assert.Equal("Read settings failed. The reason is Timeout", run.AnswerPrompt());
             }

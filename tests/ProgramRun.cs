@@ -145,6 +145,11 @@ namespace Torvanor.Tests
             return row;
         }
 
+        public void SelectPage(string page)
+        {
+            Ui(() => Get<TabControl>("TC_MainLayout").SelectedTab = Get<TabPage>(page));
+        }
+
         public int LogRowCount()
         {
             return Ui(() => Get<ListView>("LV_ATLog").Items.Count);
