@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,16 +18,16 @@ namespace Torvanor.Tests
             using (Unit unit = new Unit())
             using (ProgramRun run = new ProgramRun())
             {
-                File.Delete(Program.strCurrentLogFilePath);
                 run.Click("TSMI_ConnectionSetting_Click");
                 ConnectionSetting dialog = run.WaitForDialog<ConnectionSetting>();
                 ComboBox port = run.Ui(() => dialog.Controls.OfType<ComboBox>().First());
                 Button ok = run.Ui(() => dialog.Controls.OfType<Button>().Single(b => b.Text == "OK"));
-                run.Ui(() => port.Text = "/tmp/torvanor-no-such-port");
+                string missing = "/tmp/torvanor-no-such-port-" + Guid.NewGuid().ToString("N");
+                run.Ui(() => port.Text = missing);
                 run.Post(() => ok.PerformClick());
-                Assert.StartsWith("Sorry, there are some issues with /tmp/torvanor-no-such-port", run.AnswerPrompt());
+                Assert.StartsWith("Sorry, there are some issues with " + missing, run.AnswerPrompt());
                 Assert.Null(run.Ui(() => run.Form.spCOM));
-                Assert.Contains("The port '/tmp/torvanor-no-such-port' does not exist", File.ReadAllText(Program.strCurrentLogFilePath));
+                Assert.Contains("The port '" + missing + "' does not exist", File.ReadAllText(Program.strCurrentLogFilePath));
                 Assert.True(run.Ui(() => dialog.Visible));
 
                 run.Ui(() =>

@@ -167,22 +167,35 @@ namespace Torvanor.Tests
 
         /// <summary>
         /// Cancels the dialogs still open, closes the program and waits for its thread to end.
+        /// Under Mono the message loop now and then keeps waiting after MainForm has closed and
+        /// been disposed; that thread is aborted then, since it would take the X events of the
+        /// next test's program.
         /// </summary>
         public void Dispose()
         {
-            if (Form != null && uiThread.IsAlive)
+            try
             {
-                WaitFor(() => Ui(() =>
+                if (Form != null && uiThread.IsAlive)
                 {
-                    Form[] dialogs = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray();
-                    foreach (Form dialog in dialogs) dialog.DialogResult = DialogResult.Cancel;
-                    return dialogs.Length == 0;
-                }));
-                Post(() => Form.Close());
+                    WaitFor(() => Ui(() =>
+                    {
+                        Form[] dialogs = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray();
+                        foreach (Form dialog in dialogs) dialog.DialogResult = DialogResult.Cancel;
+                        return dialogs.Length == 0;
+                    }));
+                    Post(() => Form.Close());
+                }
+                if (!uiThread.Join(5000) && Form != null && Form.IsDisposed)
+                {
+                    uiThread.Abort();
+                }
+                Assert.True(uiThread.Join(15000), "the program did not end");
             }
-            Assert.True(uiThread.Join(20000), "the program did not end");
-            Program.mutexApp.Dispose();
-            Program.mutexApp = null;
+            finally
+            {
+                Program.mutexApp.Dispose();
+                Program.mutexApp = null;
+            }
         }
     }
 
