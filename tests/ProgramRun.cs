@@ -167,9 +167,9 @@ namespace Torvanor.Tests
 
         /// <summary>
         /// Cancels the dialogs still open, closes the program and waits for its thread to end.
-        /// Under Mono the message loop now and then keeps waiting after MainForm has closed and
-        /// been disposed; that thread is aborted then, since it would take the X events of the
-        /// next test's program.
+        /// Under Mono the message loop now and then keeps waiting after MainForm's window has
+        /// closed; that thread is aborted then, since it would take the X events of the next
+        /// test's program.
         /// </summary>
         public void Dispose()
         {
@@ -185,7 +185,7 @@ namespace Torvanor.Tests
                     }));
                     Post(() => Form.Close());
                 }
-                if (!uiThread.Join(5000) && Form != null && Form.IsDisposed)
+                if (!uiThread.Join(5000) && Form != null && (Form.IsDisposed || !Form.IsHandleCreated))
                 {
                     uiThread.Abort();
                 }

@@ -15,7 +15,7 @@ namespace Torvanor.Tests
                 Assert.Equal("TP_Welcome", run.Ui(() => run.Get<TabControl>("TC_MainLayout").SelectedTab.Name));
                 Assert.StartsWith("Welcome - Torvanor Device Management MT", run.Ui(() => run.Form.Text));
                 run.Ui(() => dialog.DialogResult = DialogResult.Cancel);
-                ProgramRun.WaitFor(() => run.Form.IsDisposed);
+                ProgramRun.WaitFor(() => run.Form.IsDisposed || !run.Form.IsHandleCreated);
             }
         }
     }
