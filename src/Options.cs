@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using GV200MT.Component;
 using Torvanor_Device_Management.Properties;
 
 namespace GV55
@@ -11,7 +12,7 @@ namespace GV55
     /// </summary>
     public class Options : Form
     {
-        private NumericUpDown NUD_TimeoutForCommandExecuting = new NumericUpDown();
+        private AdvanceNumericUpDown NUD_TimeoutForCommandExecuting = new AdvanceNumericUpDown();
         private CheckBox CHB_EnableSlowClockControl = new CheckBox();
         private CheckBox CHB_HiddenPromptAfterFinished = new CheckBox();
         private CheckBox CHB_AutoShowConnectionSetting = new CheckBox();

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GV55;
 using Torvanor_Device_Management.Properties;
@@ -88,6 +89,21 @@ namespace Torvanor.Tests
             run.SelectPage("TP_GTRTO");
             Set("CB_SubCommand_GB_GTRTO_BasicSetting", 1);
             Assert.Equal("Save settings successfully", WritePage("TP_GTRTO"));
+        }
+
+        [Fact]
+        public void NumberTypedOverAReadValueIsTheNumberTheCommandCarries()
+        {
+            Assert.Equal("Read settings successfully", ReadPage("TP_GTDMS"));
+            TextBox box = run.Ui(() => run.Field("NUD_ServerPort_GB_GTDMS").Controls.OfType<TextBox>().Single());
+            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            run.Ui(() => box.SelectAll());
+            foreach (char key in "7777")
+            {
+                run.Ui(() => wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102, (IntPtr)key, IntPtr.Zero) }));
+            }
+            Assert.Equal("7777", Text("NUD_ServerPort_GB_GTDMS"));
+            Assert.Contains(",dms.torvanor.test,7777,", Text("TB_Command"));
         }
 
         [Fact]
