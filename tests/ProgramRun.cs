@@ -98,17 +98,21 @@ namespace Torvanor.Tests
         }
 
         /// <summary>
-        /// Waits for the next prompt, answers it and returns its message.
+        /// Waits for the next prompt, answers it and returns its message once the prompt's modal
+        /// loop has ended, as after a click. Under Mono that loop ends only at the next window
+        /// message and runs the Invoke calls made until then.
         /// </summary>
         public string AnswerPrompt(DialogResult answer = DialogResult.OK)
         {
             GVMessageBox box = WaitForDialog<GVMessageBox>();
-            return Ui(() =>
+            string message = Ui(() =>
             {
                 string text = box.Controls.OfType<Label>().First().Text;
                 box.DialogResult = answer;
                 return text;
             });
+            WaitFor(() => !Ui(() => box.Modal));
+            return message;
         }
 
         /// <summary>
@@ -175,7 +179,7 @@ namespace Torvanor.Tests
         {
             try
             {
-                if (Form != null && uiThread.IsAlive)
+                if (Form != null && uiThread.IsAlive && !Form.IsDisposed && Form.IsHandleCreated)
                 {
                     WaitFor(() => Ui(() =>
                     {
