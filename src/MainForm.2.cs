@@ -22,7 +22,8 @@ namespace GV55
         int iDataBits = 8;
         StopBits stopBits = StopBits.One;
         public SerialPort spCOM = null;
-        bool m_IsTryToClosePort = false;
+        volatile bool m_IsTryToClosePort = false;
+        volatile bool m_IsListening = false;
 
         MyParser myParser = new MyParser();
 
@@ -286,6 +287,10 @@ namespace GV55
             {
                 if (spCOM.IsOpen) 
                 {
+                    // The receive handler may be waiting in Invoke for this thread, so messages are
+                    // pumped until it is done; closing the port first would wait for that handler.
+                    m_IsTryToClosePort = true;
+                    while (m_IsListening) Application.DoEvents();
                     try
                     {
                         spCOM.DiscardInBuffer();
@@ -424,10 +429,13 @@ namespace GV55
 
         private void spCOM_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // While this flag is set, incoming data is left unread and unparsed.
-            if (m_IsTryToClosePort) return;
             try
             {
+                // Set before the close flag is read, so DisposeComPort either sees this pass
+                // running and waits for it, or the pass sees the flag. While the flag is set,
+                // incoming data is left unread and unparsed.
+                m_IsListening = true;
+                if (m_IsTryToClosePort) return;
                 string strReceived = "";
                 // Only character data is read. An Eof notification is ignored, and the bytes stay
                 // in the port buffer until the next Chars event.
@@ -514,6 +522,7 @@ namespace GV55
             }
             finally
             {
+                m_IsListening = false;
             }
         }
 
