@@ -387,6 +387,14 @@ namespace GV55
 
         private void MEW_WatchDeletion_EventArrived(object sender, EventArrivedEventArgs e)
         {
+            // WMI raises this on its own thread; the port, the queue and the controls belong to
+            // the UI thread. While a reply is being handled (its prompt may be open), this runs
+            // again after it, as DisposeComPort would wait for that reply.
+            if (InvokeRequired || m_IsListening)
+            {
+                BeginInvoke(new EventArrivedEventHandler(MEW_WatchDeletion_EventArrived), sender, e);
+                return;
+            }
             // FormCS is non-null only while the connection dialog is open, so its port list
             // follows plug events.
             if (FormCS != null)
@@ -418,6 +426,11 @@ namespace GV55
 
         private void MEW_WatchCreation_EventArrived(object sender, EventArrivedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventArrivedEventHandler(MEW_WatchCreation_EventArrived), sender, e);
+                return;
+            }
             if (FormCS != null)
             {
                 FormCS.RefreshCOMPort();
