@@ -596,7 +596,8 @@ namespace WinProtocol.Protocols
         /// 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // From the same text that Equals compares, so equal sentences hash alike.
+            return ToString().GetHashCode();
         }
 
         private void m_MakeFields()
@@ -644,13 +645,13 @@ namespace WinProtocol.Protocols
                     strTemp = null;
 
                     // Process UTF-8
-                    if (m_arrData[j] == '{')
+                    if (j < m_arrData.Length && m_arrData[j] == '{')
                     {
                         int iLen = 0;
                         // Up to four digits fit before the '}' is checked (i stops at 5). Any
-                        // other character ends the prefix, and the bytes fall through to delimiter
-                        // parsing with the '{' kept as text.
-                        for (int i = 1, v = 0; v >= 0 && v <= 9 && i < 6; i++)
+                        // other character, or the end of the data, ends the prefix, and the bytes
+                        // fall through to delimiter parsing with the '{' kept as text.
+                        for (int i = 1, v = 0; v >= 0 && v <= 9 && i < 6 && j + i < m_arrData.Length; i++)
                         {
                             v = (m_arrData[j + i] - (byte)'0');
                             if (v >= 0 && v <= 9)
@@ -705,10 +706,10 @@ namespace WinProtocol.Protocols
                     }
 
                     // Process detection of end strings 
-                    switch (m_arrData[j])
+                    switch (j < m_arrData.Length ? m_arrData[j] : (byte)'\r')
                     {
-                        // '\r' or '*' after a field ends parsing. Example: "A,B\r" gives
-                        // ["A","B"].
+                        // '\r' or '*' after a field ends parsing, and so does the end of the
+                        // data. Example: "A,B\r" gives ["A","B"].
                         case (byte)'\r':
                         case (byte)'*':
                             strTemp = null;

@@ -1,3 +1,4 @@
+using System.Text;
 using GV55;
 using WinProtocol.Protocols;
 using Xunit;
@@ -31,6 +32,15 @@ namespace Torvanor.Tests
             Assert.Equal(3, sentence.FieldCount);
             Assert.Equal("a,b\u00e9", sentence[1]);
             Assert.Equal("1", sentence[2]);
+        }
+
+        [Fact]
+        public void SentenceWithoutTerminatorEndsItsFieldsAtTheEndOfTheData()
+        {
+            Assert.Equal(2, new MySentence(Encoding.UTF8.GetBytes("A,B,")).FieldCount);
+            Assert.Equal(1, new MySentence(Encoding.UTF8.GetBytes("A,{12")).FieldCount);
+            Assert.Equal("abc", new MySentence(Encoding.UTF8.GetBytes("+RESP:GTINF,{3}abc"))[1]);
+            Assert.Equal(0, new MySentence(new byte[0]).FieldCount);
         }
     }
 }
