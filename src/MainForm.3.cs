@@ -229,31 +229,33 @@ namespace GV55
             sfd.InitialDirectory = Environment.CurrentDirectory;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter sw = new StreamWriter(sfd.FileName, false, Encoding.UTF8);
                 int iCount = 0;
-                if (bAll)
+                using (StreamWriter sw = new StreamWriter(sfd.FileName, false, Encoding.UTF8))
                 {
-                    ListView.ListViewItemCollection lvic = LV_ATLog.Items;
-                    iCount = lvic.Count;
-                    sw.WriteLine("ID\tText\tCommand\tStatus\tResult\tDateTime");
-                    for (int i = 0; i < lvic.Count; i++)
+                    if (bAll)
                     {
-                        ATCommand atc = (ATCommand)lvic[i].Tag;
-                        sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[5], atc.Status, atc.Result, atc.SendTime));
+                        ListView.ListViewItemCollection lvic = LV_ATLog.Items;
+                        iCount = lvic.Count;
+                        sw.WriteLine("ID\tText\tCommand\tStatus\tResult\tDateTime");
+                        for (int i = 0; i < lvic.Count; i++)
+                        {
+                            ATCommand atc = (ATCommand)lvic[i].Tag;
+                            sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[5], atc.Status, atc.Result, atc.SendTime));
+                        }
                     }
-                }
-                else
-                {
-                    ListView.SelectedListViewItemCollection lvis = LV_ATLog.SelectedItems;
-                    iCount = lvis.Count;
-                    sw.WriteLine("ID\tText\tCommand\tStatus\tResult\tDateTime");
-                    for (int i = 0; i < lvis.Count; i++)
+                    else
                     {
-                        ATCommand atc = (ATCommand)lvis[i].Tag;
-                        sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[5], atc.Status, atc.Result, atc.SendTime));
+                        ListView.SelectedListViewItemCollection lvis = LV_ATLog.SelectedItems;
+                        iCount = lvis.Count;
+                        sw.WriteLine("ID\tText\tCommand\tStatus\tResult\tDateTime");
+                        for (int i = 0; i < lvis.Count; i++)
+                        {
+                            ATCommand atc = (ATCommand)lvis[i].Tag;
+                            sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[5], atc.Status, atc.Result, atc.SendTime));
+                        }
                     }
+                    sw.Close();
                 }
-                sw.Close();
                 new GVMessageBox(string.Format("Export successfully, total is {0} commands", iCount), Program.SOFTWARE_NAME, true).ShowDialog();
             }
         }
