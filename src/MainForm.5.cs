@@ -697,10 +697,10 @@ namespace GV55
 
                 int lastIndex = dlg.FileName.LastIndexOf(".");
                 // The companion command file takes the config file's name with "_at" inserted
-                // before the last dot and ".dm" replaced by ".ini". For example, "unit.dm" becomes
-                // "unit_at.ini", while "unit.txt" becomes "unit_at.txt" because only the insert
-                // applies.
-                string fileName1 = dlg.FileName.Insert(lastIndex, "_at").Replace(".dm", ".ini");
+                // before the last dot and ".dm" in the extension replaced by ".ini". For example,
+                // "unit.dm" becomes "unit_at.ini", while "unit.txt" becomes "unit_at.txt" because
+                // only the insert applies.
+                string fileName1 = dlg.FileName.Substring(0, lastIndex) + "_at" + dlg.FileName.Substring(lastIndex).Replace(".dm", ".ini");
                 // Encoding.ASCII writes any non-ASCII character as '?'.
                 using (writer = new StreamWriter(fileName1, false, Encoding.ASCII))
                 {
