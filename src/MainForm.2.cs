@@ -216,8 +216,8 @@ namespace GV55
 
         private void MainForm_Activated(object sender, EventArgs e)
         {
-            // Hotkey id 100 (Ctrl+L) is registered on activation and released on Leave; WndProc
-            // matches the same id.
+            // Hotkey id 100 (Ctrl+L) is registered on activation and released on Deactivate;
+            // WndProc matches the same id.
             HotKey.RegisterHotKey(Handle, 100, HotKey.KeyModifiers.Ctrl, Keys.L);
         }
 
