@@ -263,6 +263,7 @@ namespace GV55
                     break;
             }
             // Cleared so USB events stop refreshing a closed dialog.
+            FormCS.Dispose();
             FormCS = null;
         }
 
@@ -637,6 +638,9 @@ namespace GV55
 
             Torvanor_Device_Management.Properties.Settings.Default.LastOpenComPort = strPortName;
             Torvanor_Device_Management.Properties.Settings.Default.Save();
+            // The form itself, its window and its components go as Component.Dispose releases
+            // them.
+            Dispose();
         }
 
         private void UpdateExecutiveStatus(string status, CommandStatus parm)
