@@ -314,7 +314,7 @@ namespace GV55
             iCommandTimeout = Program.COMMAND_TIMEOUT;
             Program.iCmdIndex = LV_ATLog.Items.Count;
             bExecuting = false;
-            TSSB_RealAll.Enabled = true;
+            TSSB_ReadAll.Enabled = true;
             btnExecuteCmd.Enabled = true;
 
             bBATExecuting = false;
@@ -439,7 +439,7 @@ namespace GV55
 
             if (dicCommands.Count > 0)
             {
-                TSSB_RealAll.Enabled = false;
+                TSSB_ReadAll.Enabled = false;
                 TSSB_ExecuteAll.Enabled = false;
                 if (TC_MainLayout.SelectedTab.Text == "GTGEO")
                 {
@@ -467,7 +467,7 @@ namespace GV55
             if (iExecutiveCommandCounter == iTotalExecutiveCommandCounter)
             {
                 TSSB_ExecuteAll.Enabled = true;
-                TSSB_RealAll.Enabled = true;
+                TSSB_ReadAll.Enabled = true;
                 btnExecuteCmd.Enabled = true;
                 iExecutiveCommandCounter = 0;
                 bBATExecuting = false;
@@ -486,7 +486,7 @@ namespace GV55
             }
         }
 
-        private void TSB_RealAllConfiguration_Click(object sender, EventArgs e)
+        private void TSB_ReadAllConfiguration_Click(object sender, EventArgs e)
         {
 
 
@@ -544,7 +544,7 @@ namespace GV55
 
             if (dicCommands.Count > 0)
             {
-                TSSB_RealAll.Enabled = false;
+                TSSB_ReadAll.Enabled = false;
                 TSSB_ExecuteAll.Enabled = false;
                 if (TC_MainLayout.SelectedTab.Text == "GTGEO")
                 {
@@ -566,7 +566,7 @@ namespace GV55
             }
             if (iExecutiveCommandCounter == iTotalExecutiveCommandCounter)
             {
-                TSSB_RealAll.Enabled = true;
+                TSSB_ReadAll.Enabled = true;
                 TSSB_ExecuteAll.Enabled = true;
                 btnExecuteCmd.Enabled = true;
                 iExecutiveCommandCounter = 0;

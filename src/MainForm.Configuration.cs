@@ -152,7 +152,7 @@ namespace GV55
             }
         }
 
-        private void TSB_RealAllConfigurationFromFile_Click(object sender, EventArgs e)
+        private void TSB_ReadAllConfigurationFromFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = string.Format("Config File|*.{0}|Other File (*.*)|*.*", "dm");

@@ -67,11 +67,11 @@ namespace GV55
             this.TSB_ATCommandLog = new System.Windows.Forms.ToolStripButton();
             this.TSB_QuickSettingWizard = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.TSSB_RealAll = new System.Windows.Forms.ToolStripDropDownButton();
-            this.TSB_RealAllConfiguration = new System.Windows.Forms.ToolStripMenuItem();
-            this.TSB_RealAllConfigurationFromFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSSB_ReadAll = new System.Windows.Forms.ToolStripDropDownButton();
+            this.TSB_ReadAllConfiguration = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSB_ReadAllConfigurationFromFile = new System.Windows.Forms.ToolStripMenuItem();
             this.TSSB_ExecuteAll = new System.Windows.Forms.ToolStripButton();
-            this.TSSB_SavaAll = new System.Windows.Forms.ToolStripDropDownButton();
+            this.TSSB_SaveAll = new System.Windows.Forms.ToolStripDropDownButton();
             this.TSB_SaveAllConfiguration = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.TSB_ShowRawView = new System.Windows.Forms.ToolStripButton();
@@ -629,9 +629,9 @@ namespace GV55
             this.TSB_ATCommandLog,
             this.TSB_QuickSettingWizard,
             this.toolStripSeparator3,
-            this.TSSB_RealAll,
+            this.TSSB_ReadAll,
             this.TSSB_ExecuteAll,
-            this.TSSB_SavaAll,
+            this.TSSB_SaveAll,
             this.toolStripSeparator4,
             this.TSB_ShowRawView,
             this.TSB_SwitchConnection,
@@ -675,30 +675,30 @@ namespace GV55
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(6, 25);
             // 
-            // TSSB_RealAll
+            // TSSB_ReadAll
             // 
-            this.TSSB_RealAll.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.TSB_RealAllConfiguration,
-            this.TSB_RealAllConfigurationFromFile});
-            this.TSSB_RealAll.Image = ((System.Drawing.Image)(resources.GetObject("TSSB_RealAll.Image")));
-            this.TSSB_RealAll.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.TSSB_RealAll.Name = "TSSB_RealAll";
-            this.TSSB_RealAll.Size = new System.Drawing.Size(158, 22);
-            this.TSSB_RealAll.Text = "Read All Configuration";
+            this.TSSB_ReadAll.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSB_ReadAllConfiguration,
+            this.TSB_ReadAllConfigurationFromFile});
+            this.TSSB_ReadAll.Image = ((System.Drawing.Image)(resources.GetObject("TSSB_ReadAll.Image")));
+            this.TSSB_ReadAll.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.TSSB_ReadAll.Name = "TSSB_ReadAll";
+            this.TSSB_ReadAll.Size = new System.Drawing.Size(158, 22);
+            this.TSSB_ReadAll.Text = "Read All Configuration";
             // 
-            // TSB_RealAllConfiguration
+            // TSB_ReadAllConfiguration
             // 
-            this.TSB_RealAllConfiguration.Name = "TSB_RealAllConfiguration";
-            this.TSB_RealAllConfiguration.Size = new System.Drawing.Size(234, 22);
-            this.TSB_RealAllConfiguration.Text = "Read From Device";
-            this.TSB_RealAllConfiguration.Click += new System.EventHandler(this.TSB_RealAllConfiguration_Click);
+            this.TSB_ReadAllConfiguration.Name = "TSB_ReadAllConfiguration";
+            this.TSB_ReadAllConfiguration.Size = new System.Drawing.Size(234, 22);
+            this.TSB_ReadAllConfiguration.Text = "Read From Device";
+            this.TSB_ReadAllConfiguration.Click += new System.EventHandler(this.TSB_ReadAllConfiguration_Click);
             // 
-            // TSB_RealAllConfigurationFromFile
+            // TSB_ReadAllConfigurationFromFile
             // 
-            this.TSB_RealAllConfigurationFromFile.Name = "TSB_RealAllConfigurationFromFile";
-            this.TSB_RealAllConfigurationFromFile.Size = new System.Drawing.Size(234, 22);
-            this.TSB_RealAllConfigurationFromFile.Text = "Load Configuration From File";
-            this.TSB_RealAllConfigurationFromFile.Click += new System.EventHandler(this.TSB_RealAllConfigurationFromFile_Click);
+            this.TSB_ReadAllConfigurationFromFile.Name = "TSB_ReadAllConfigurationFromFile";
+            this.TSB_ReadAllConfigurationFromFile.Size = new System.Drawing.Size(234, 22);
+            this.TSB_ReadAllConfigurationFromFile.Text = "Load Configuration From File";
+            this.TSB_ReadAllConfigurationFromFile.Click += new System.EventHandler(this.TSB_ReadAllConfigurationFromFile_Click);
             // 
             // TSSB_ExecuteAll
             // 
@@ -709,15 +709,15 @@ namespace GV55
             this.TSSB_ExecuteAll.Text = "Send All Configuration";
             this.TSSB_ExecuteAll.Click += new System.EventHandler(this.TSSB_ExecuteAll_Click);
             // 
-            // TSSB_SavaAll
+            // TSSB_SaveAll
             // 
-            this.TSSB_SavaAll.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSSB_SaveAll.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.TSB_SaveAllConfiguration});
-            this.TSSB_SavaAll.Image = ((System.Drawing.Image)(resources.GetObject("TSSB_SavaAll.Image")));
-            this.TSSB_SavaAll.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.TSSB_SavaAll.Name = "TSSB_SavaAll";
-            this.TSSB_SavaAll.Size = new System.Drawing.Size(155, 22);
-            this.TSSB_SavaAll.Text = "Save All Configuration";
+            this.TSSB_SaveAll.Image = ((System.Drawing.Image)(resources.GetObject("TSSB_SaveAll.Image")));
+            this.TSSB_SaveAll.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.TSSB_SaveAll.Name = "TSSB_SaveAll";
+            this.TSSB_SaveAll.Size = new System.Drawing.Size(155, 22);
+            this.TSSB_SaveAll.Text = "Save All Configuration";
             // 
             // TSB_SaveAllConfiguration
             // 

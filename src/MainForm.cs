@@ -68,8 +68,8 @@ namespace GV55
         private System.Windows.Forms.ToolStripStatusLabel TSSL_SystemStatus;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel4;
         private System.Windows.Forms.ToolStripMenuItem TTSMI_About;
-        private System.Windows.Forms.ToolStripMenuItem TSB_RealAllConfiguration;
-        private System.Windows.Forms.ToolStripMenuItem TSB_RealAllConfigurationFromFile;
+        private System.Windows.Forms.ToolStripMenuItem TSB_ReadAllConfiguration;
+        private System.Windows.Forms.ToolStripMenuItem TSB_ReadAllConfigurationFromFile;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripButton TSB_SwitchConnection;
         /// <summary>
@@ -81,7 +81,7 @@ namespace GV55
         private System.Windows.Forms.ToolStripMenuItem TSMI_Export;
         private System.Windows.Forms.ToolStripMenuItem TSMI_ExportAll;
         private System.Windows.Forms.ToolStripButton TSB_ShowRawView;
-        private System.Windows.Forms.ToolStripDropDownButton TSSB_RealAll;
+        private System.Windows.Forms.ToolStripDropDownButton TSSB_ReadAll;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripMenuItem TSMI_ClearQueue;
         private System.Windows.Forms.SplitContainer SC_Top;
@@ -148,7 +148,7 @@ namespace GV55
         private System.Windows.Forms.ComboBox CB_ExtendStatusReport_GB_GTUPC_BasicSetting;
         private System.Windows.Forms.Label label457;
         private System.Windows.Forms.TextBox TB_IdentifierNumber_GTUPC;
-        private System.Windows.Forms.ToolStripDropDownButton TSSB_SavaAll;
+        private System.Windows.Forms.ToolStripDropDownButton TSSB_SaveAll;
         private System.Windows.Forms.ToolStripMenuItem TSB_SaveAllConfiguration;
         private System.Windows.Forms.TabPage TP_GTDMS;
         private System.Windows.Forms.TabPage TP_GTUPD;
