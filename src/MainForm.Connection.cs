@@ -108,13 +108,13 @@ namespace GV55
             try
             {
                 // Watch for PnP device is added
-                WqlEventQuery queryRemove = new WqlEventQuery();
-                queryRemove.EventClassName = "__InstanceCreationEvent";
-                queryRemove.Condition = "TargetInstance ISA 'Win32_USBControllerDevice'";
+                WqlEventQuery queryCreate = new WqlEventQuery();
+                queryCreate.EventClassName = "__InstanceCreationEvent";
+                queryCreate.Condition = "TargetInstance ISA 'Win32_USBControllerDevice'";
                 // WMI is polled every 100 ms for USB controller device changes; handlers run on a
                 // WMI thread, not the UI thread.
-                queryRemove.WithinInterval = new TimeSpan(0, 0, 0, 0, 100);
-                MEW_WatchCreation = new ManagementEventWatcher(queryRemove);
+                queryCreate.WithinInterval = new TimeSpan(0, 0, 0, 0, 100);
+                MEW_WatchCreation = new ManagementEventWatcher(queryCreate);
                 MEW_WatchCreation.EventArrived +=new EventArrivedEventHandler(MEW_WatchCreation_EventArrived);
                 MEW_WatchCreation.Start();
 
@@ -221,7 +221,7 @@ namespace GV55
             HotKey.RegisterHotKey(Handle, 100, HotKey.KeyModifiers.Ctrl, Keys.L);
         }
 
-        private void MainForm_Leave(object sender, EventArgs e)
+        private void MainForm_Deactivate(object sender, EventArgs e)
         {
             HotKey.UnregisterHotKey(Handle, 100);
         }
