@@ -82,7 +82,7 @@ namespace GV55
             this.CLB_GTUPD_HEXReportMask.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.CommandInput_TextChanged);
 
             this.CHB_GTUPD_HEXReportMask.Click += new EventHandler(CHB_GTUPD_HEXReportMask_Click);
-            this.CHB_GTUPD_UPDFieldsMask.Click += new EventHandler(CHB_GTUPD_UPCFieldsMask_Click);
+            this.CHB_GTUPD_UPDFieldsMask.Click += new EventHandler(CHB_GTUPD_UPDFieldsMask_Click);
 
             ///// Event handlers of controls in tab page "Configure Device Management Service"//
 
@@ -190,7 +190,7 @@ namespace GV55
         /// <summary>
         /// Same select-all pattern for the GTUPD field mask.
         /// </summary>
-        private void CHB_GTUPD_UPCFieldsMask_Click(object sender, EventArgs e)
+        private void CHB_GTUPD_UPDFieldsMask_Click(object sender, EventArgs e)
         {
             for (int index = 0; index < CLB_GTUPD_UPDFieldsMask.Items.Count; index++)
             {
@@ -459,7 +459,7 @@ namespace GV55
                         }
                     }
 
-                    //Update mask of the fields of UPC
+                    //Update mask of the fields of UPD
                     int iUPDFieldMaskSum = 0;
                     tempObjList = this.CLB_GTUPD_UPDFieldsMask.Items;
 
@@ -510,7 +510,7 @@ namespace GV55
                     break;
                 case "GTUPC":
                     //Update mask of the fields of UPC
-                    int iUPDFieldMaskSum_GTUPC = 0;
+                    int iUPCFieldMaskSum_GTUPC = 0;
                     tempObjList = this.CLB_UPCFieldsMask_GTUPC.Items;
 
                     // if and else
@@ -525,11 +525,11 @@ namespace GV55
                             {
                                 if (tempArgs_Item.Index == index2)
                                 {
-                                    if (tempArgs_Item.NewValue == CheckState.Checked) iUPDFieldMaskSum_GTUPC |= (1 << index2);
+                                    if (tempArgs_Item.NewValue == CheckState.Checked) iUPCFieldMaskSum_GTUPC |= (1 << index2);
                                 }
                                 else
                                 {
-                                    if (CLB_UPCFieldsMask_GTUPC.GetItemChecked(index2)) iUPDFieldMaskSum_GTUPC |= (1 << index2);
+                                    if (CLB_UPCFieldsMask_GTUPC.GetItemChecked(index2)) iUPCFieldMaskSum_GTUPC |= (1 << index2);
                                 }
                             }
                         }
@@ -539,7 +539,7 @@ namespace GV55
                         for (int index2 = 0; index2 < tempObjList.Count; index2++)
                         {
                             if (CLB_UPCFieldsMask_GTUPC.GetItemChecked(index2))
-                                iUPDFieldMaskSum_GTUPC |= (1 << index2);
+                                iUPCFieldMaskSum_GTUPC |= (1 << index2);
                         }
                     }
 
@@ -633,7 +633,7 @@ namespace GV55
                         Program.strPassword, 
                         this.NUD_MaxDownloadRetry_GB_GTUPC_BasicSetting.Value, this.NUD_DownloadTimeout_GB_GTUPC_BasicSetting.Value, this.CB_DownloadProtocol_GB_GTUPC_BasicSetting.SelectedIndex, (this.CB_ReportEnable_GB_GTUPC_OtherSetting.Checked ? 1 : 0), this.NUD_UpdateInterval_GB_GTUPC_BasicSetting.Value,
                         this.TB_DownloadUrl_GTUPC.Text, this.CB_Mode_GB_GTUPC_BasicSetting.SelectedIndex,
-                        iUPDFieldMaskSum_GTUPC.ToString("X"), this.CB_ExtendStatusReport_GB_GTUPC_BasicSetting.SelectedIndex,
+                        iUPCFieldMaskSum_GTUPC.ToString("X"), this.CB_ExtendStatusReport_GB_GTUPC_BasicSetting.SelectedIndex,
                         _IDNMBR_GTUPC,
                         iHEXReportMaskSum_GTUPC.ToString("X"), iUpdateStatusMask_GTUPC.ToString("X"));
 
