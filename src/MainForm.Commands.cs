@@ -296,8 +296,8 @@ namespace GV55
         {
             iExecutiveCommandCounter = 0;
             dicCommands.Clear();
-            OnExecuteATCommand -= MainForm_OnExecuteATCommand;
-            OnExecuteATCommand -= MainForm_OnExecuteATCommand2;
+            OnExecuteATCommand -= MainForm_OnReadAllCommand;
+            OnExecuteATCommand -= MainForm_OnExecuteAllCommand;
             Queue_ATCs.Clear();
             if (LVI_lastVisible != null)
             {
@@ -386,8 +386,8 @@ namespace GV55
                 return;
             }
             dicCommands.Clear();
-            OnExecuteATCommand -= MainForm_OnExecuteATCommand2;
-            OnExecuteATCommand += MainForm_OnExecuteATCommand2;
+            OnExecuteATCommand -= MainForm_OnExecuteAllCommand;
+            OnExecuteATCommand += MainForm_OnExecuteAllCommand;
             string cmdsResult = "";
             if(Program.bEnableSlowClockControl){
                 cmdsResult = ExecuteCmd("AT+ESLP=0", "Close SlowClock", CommandType.SingleCommand, true, 3000);
@@ -450,12 +450,12 @@ namespace GV55
             }
         }
 
-        private void MainForm_OnExecuteATCommand2(ATCommand atc, CommandStatus bSuccess)
+        private void MainForm_OnExecuteAllCommand(ATCommand atc, CommandStatus status)
         {
-            if (dicCommands.ContainsKey(atc.ID.ToString()) && bSuccess != CommandStatus.Executing)
+            if (dicCommands.ContainsKey(atc.ID.ToString()) && status != CommandStatus.Executing)
             {
                 iExecutiveCommandCounter++;
-                if (bSuccess == CommandStatus.OK)
+                if (status == CommandStatus.OK)
                 {
                     if (atc.Text.IndexOf("GTCFG") > 0)
                     {
@@ -472,7 +472,7 @@ namespace GV55
                 iExecutiveCommandCounter = 0;
                 bBATExecuting = false;
                 iTotalExecutiveCommandCounter = 0;
-                OnExecuteATCommand -= MainForm_OnExecuteATCommand2;
+                OnExecuteATCommand -= MainForm_OnExecuteAllCommand;
                 if (dicCommands.Count == 0)
                 {
                     new GVMessageBox("Write all settings successfully.", Program.SOFTWARE_NAME, true).ShowDialog();
@@ -498,8 +498,8 @@ namespace GV55
                 return;
             }
             dicCommands.Clear();
-            OnExecuteATCommand -= MainForm_OnExecuteATCommand;
-            OnExecuteATCommand += MainForm_OnExecuteATCommand;
+            OnExecuteATCommand -= MainForm_OnReadAllCommand;
+            OnExecuteATCommand += MainForm_OnReadAllCommand;
             string cmdsResult = "";
             if (Program.bEnableSlowClockControl)
             {
@@ -554,12 +554,12 @@ namespace GV55
                 iTotalExecutiveCommandCounter = dicCommands.Count;
             }
         }
-        private void MainForm_OnExecuteATCommand(ATCommand atc, CommandStatus bSuccess)
+        private void MainForm_OnReadAllCommand(ATCommand atc, CommandStatus status)
         {
-            if (dicCommands.ContainsKey(atc.ID.ToString()) && bSuccess != CommandStatus.Executing)
+            if (dicCommands.ContainsKey(atc.ID.ToString()) && status != CommandStatus.Executing)
             {
                 iExecutiveCommandCounter++;
-                if (bSuccess == CommandStatus.OK)
+                if (status == CommandStatus.OK)
                 {
                     dicCommands.Remove(atc.ID.ToString());
                 }
@@ -572,7 +572,7 @@ namespace GV55
                 iExecutiveCommandCounter = 0;
                 bBATExecuting = false;
                 iTotalExecutiveCommandCounter = 0;
-                OnExecuteATCommand -= MainForm_OnExecuteATCommand;
+                OnExecuteATCommand -= MainForm_OnReadAllCommand;
                 if (dicCommandList.ContainsKey(TC_MainLayout.SelectedTab.Text))
                 {
                     TB_Command.Text = dicCommandList[TC_MainLayout.SelectedTab.Text];
