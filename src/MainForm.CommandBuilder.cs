@@ -285,11 +285,11 @@ namespace GV55
         /// store each tab's command in dicCommandList. Tab text must equal a command head for its
         /// case to run. Other tabs build nothing.
         /// </summary>
-        private void UpdateAllCommandBox(string nouse)
+        private void UpdateAllCommandBox(string inputMode)
         {
             foreach (TabPage ts in TC_MainLayout.TabPages)
             {
-                UpdateCommandBoxInner(ts.Text, null, nouse);
+                UpdateCommandBoxInner(ts.Text, null, inputMode);
             }                        
             // Each case overwrites TB_Command, so the selected tab is rebuilt last to leave its
             // own command on screen. The empty type makes bIsSend false, so this pass stores
@@ -366,22 +366,22 @@ namespace GV55
         /// <summary>
         /// Rebuilds the preview without storing the command: an empty input type is no send.
         /// </summary>
-        private void UpdateCommandBoxInner(object cmdHead, object reserved)
+        private void UpdateCommandBoxInner(object cmdHead, object inputEvent)
         {
-            UpdateCommandBoxInner(cmdHead, reserved, "");
+            UpdateCommandBoxInner(cmdHead, inputEvent, "");
         }
 
         /// <summary>
         /// Rebuilds one command from the controls of the tab named by cmdHead and shows it in
-        /// TB_Command. reserved carries the pending ItemCheck, and nouse is the input type.
+        /// TB_Command. inputEvent carries the pending ItemCheck, and inputMode is the input type.
         /// </summary>
-        private void UpdateCommandBoxInner(object cmdHead, object reserved, object nouse)
+        private void UpdateCommandBoxInner(object cmdHead, object inputEvent, object inputMode)
         {
             string strCommand = "";
 
             // Only these four input types count as a send. Only then is the built text stored in
             // dicCommandList. Every other type just refreshes the preview and the length check.
-            bool bIsSend = nouse.ToString() == inputType.PASSWORD_CHANGE.ToString() || nouse.ToString() == inputType.READ.ToString() || nouse.ToString() == inputType.READALL.ToString() || nouse.ToString() == inputType.EVENT.ToString();
+            bool bIsSend = inputMode.ToString() == inputType.PASSWORD_CHANGE.ToString() || inputMode.ToString() == inputType.READ.ToString() || inputMode.ToString() == inputType.READALL.ToString() || inputMode.ToString() == inputType.EVENT.ToString();
             switch (cmdHead.ToString())
             {
                 case "GTRTO":
@@ -415,11 +415,11 @@ namespace GV55
                     CheckedListBox.ObjectCollection tempObjList = this.CLB_GTUPD_HEXReportMask.Items;
 
                     // if and else
-                    object[] tempArgs = ((object[])reserved);
+                    object[] tempArgs = ((object[])inputEvent);
                     ItemCheckEventArgs tempArgs_Item = null;
                     // ItemCheck is raised before the list changes its checked state. Inside that
                     // event, GetItemChecked still returns the old value for the item being
-                    // toggled. So when the call comes from this list's ItemCheck, reserved is
+                    // toggled. So when the call comes from this list's ItemCheck, inputEvent is
                     // expected as an object array holding the list and its ItemCheckEventArgs, and
                     // the toggled index takes NewValue instead. Every other index is read from the
                     // list. Without this, the command would always lag one click behind.
@@ -464,7 +464,7 @@ namespace GV55
                     tempObjList = this.CLB_GTUPD_UPDFieldsMask.Items;
 
                     // if and else
-                    tempArgs = ((object[])reserved);
+                    tempArgs = ((object[])inputEvent);
                     tempArgs_Item = null;
                     if (tempArgs != null && tempArgs[0] == this.CLB_GTUPD_UPDFieldsMask)
                     {
@@ -514,7 +514,7 @@ namespace GV55
                     tempObjList = this.CLB_UPCFieldsMask_GTUPC.Items;
 
                     // if and else
-                    tempArgs = ((object[])reserved);
+                    tempArgs = ((object[])inputEvent);
                     tempArgs_Item = null;
                     if (tempArgs != null && tempArgs[0] == this.CLB_UPCFieldsMask_GTUPC)
                     {
@@ -548,7 +548,7 @@ namespace GV55
                     tempObjList = this.CLB_HEXReportMask_GTUPC.Items;
 
                     // if and else
-                    tempArgs = ((object[])reserved);
+                    tempArgs = ((object[])inputEvent);
                     tempArgs_Item = null;
                     if (tempArgs != null && tempArgs[0] == this.CLB_HEXReportMask_GTUPC)
                     {
@@ -598,7 +598,7 @@ namespace GV55
                     tempObjList = this.CLB_GTUPC_UpdateStatusMask.Items;
 
                     // if and else
-                    tempArgs = ((object[])reserved);
+                    tempArgs = ((object[])inputEvent);
                     tempArgs_Item = null;
                     if (tempArgs != null && tempArgs[0] == this.CLB_GTUPC_UpdateStatusMask)
                     {
@@ -644,7 +644,7 @@ namespace GV55
                     tempObjList = this.CLB_ReportMask_GB_GTDMS.Items;
 
                     // if and else
-                    tempArgs = ((object[])reserved);
+                    tempArgs = ((object[])inputEvent);
                     tempArgs_Item = null;
                     if (tempArgs != null && tempArgs[0] == this.CLB_ReportMask_GB_GTDMS)
                     {

@@ -897,10 +897,10 @@ namespace GV55
             }
         }
 
-        private void UpdateCurrentStatus(string imei, string ver, string v2)
+        private void UpdateCurrentStatus(string imei, string ver, string subVersion)
         {
             delegateUpdateStatus objDel = new delegateUpdateStatus(UpdateCurrentStatusInner);
-            Invoke(objDel, new object[] { imei, ver, v2 });
+            Invoke(objDel, new object[] { imei, ver, subVersion });
         }
 
         private bool CompareVersion(out bool bHigher)
@@ -915,7 +915,7 @@ namespace GV55
 
         }
 
-        private void UpdateCurrentStatusInner(object imei, object ver, object v2)
+        private void UpdateCurrentStatusInner(object imei, object ver, object subVersion)
         {
             // This local shadows the field, so the remembered port name is not changed here. With
             // no port object the text reads "Nothing".
@@ -935,7 +935,7 @@ namespace GV55
 
             // The version check runs only while the port is open and a subversion was passed,
             // which only the SubEdition reply does.
-            if (spCOM != null && spCOM.IsOpen && v2.ToString() != "")
+            if (spCOM != null && spCOM.IsOpen && subVersion.ToString() != "")
             {
                 bool bHigher = false;
                 if (!this.CompareVersion(out bHigher))
@@ -967,10 +967,10 @@ namespace GV55
             }
         }
 
-        private void UpdateCommandBox(string cmdHead, object reserved, object nouse)
+        private void UpdateCommandBox(string cmdHead, object inputEvent, object inputMode)
         {
             delegateUpdateStatus objDel = new delegateUpdateStatus(UpdateCommandBoxInner);
-            Invoke(objDel, new object[] { cmdHead, reserved, nouse });
+            Invoke(objDel, new object[] { cmdHead, inputEvent, inputMode });
         }
 
         private void UpdateReadData(string cmdHead, string[] bodys, object nouse)
