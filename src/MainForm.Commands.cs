@@ -209,8 +209,7 @@ namespace GV55
 
         private void NI_Main_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            FormWindowState fws = this.WindowState;
-            if (fws == FormWindowState.Minimized)
+            if (this.WindowState == FormWindowState.Minimized)
             {
                 this.WindowState = FormWindowState.Normal;
             }
@@ -336,7 +335,6 @@ namespace GV55
                 { UpdateCommandBoxInner(tp.Text, null); }
             }
             UpdateCommandBoxInner(TC_MainLayout.SelectedTab.Text, null);
-            password_change = false;
         }
 
         private void TC_MainLayout_SelectedIndexChanged(object sender, EventArgs e)
@@ -373,7 +371,6 @@ namespace GV55
 
         private void btnExecuteCmd_Click(object sender, EventArgs e)
         {
-            string selectedTagText = TC_MainLayout.SelectedTab.Text;
             ExecuteCmd(TB_Command.Text, "Write " + TC_MainLayout.SelectedTab.Text, CommandType.ComplexCommand);
         }
         private void TSSB_ExecuteAll_Click(object sender, EventArgs e)
@@ -413,7 +410,6 @@ namespace GV55
 
 
 
-            string strLastCmd;
             foreach (string key in dicCommandList.Keys)
             {
                 if (key == "GTRTO" || key == "GTFVR")
@@ -427,8 +423,6 @@ namespace GV55
                 cmdsResult = ExecuteCmd(dicCommandList[key], "Write " + key, CommandType.SingleCommand, 700);
                 if (cmdsResult != "")
                     dicCommands.Add(cmdsResult, key);
-                else
-                    strLastCmd = key;
             }
             if (Program.bEnableSlowClockControl)
             {
@@ -531,7 +525,7 @@ namespace GV55
                     continue;
                 }
                 cmdsResult = ExecuteCmd(string.Format("AT+{0}?\"{1}\"", key, Program.strPassword), "Read " + key, CommandType.SingleCommand);
-                Console.WriteLine(key.ToString());
+                Console.WriteLine(key);
                 if (cmdsResult != "")
                     dicCommands.Add(cmdsResult, key);
             }

@@ -8,8 +8,6 @@ namespace GV55
     /// </summary>
     public partial class MainForm : Form
     {
-        private UpdateATCommand c;
-
         /// <summary>
         /// Keeps typed input in the identifier box to hexadecimal digits of either case, plus
         /// backspace.

@@ -287,14 +287,12 @@ namespace GV55
 
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            Exception ex = (Exception)e.ExceptionObject;
-            WriteSystemLog(ex);
+            WriteSystemLog((Exception)e.ExceptionObject);
         }
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            Exception ex = e.Exception;
-            WriteSystemLog(ex);
+            WriteSystemLog(e.Exception);
         }
 
         private static void Application_ThreadExit(object sender, EventArgs e)
