@@ -26,7 +26,7 @@ namespace GV55
                 + "Sub version: {10}\r\nMCU version: {11}\r\nHardware version: {12}",
                 Program.SOFTWARE_NAME, Program.SOFTWARE_VER, Program.SOFTWARE_BUILD, Program.SOFTWARE_REV,
                 Program.Device_Name, Program.Device_AVer, Program.Device_VVer, Program.Device_MInfo, Program.Device_IMEI,
-                Program.Device_ProtocolVer, Program.Device_SubVersion, Program.SOFTWARE_MCURVer, Program.SOFTWARE_HWVer);
+                Program.Device_ProtocolVer, Program.Device_SubVersion, Program.Device_McuVer, Program.Device_HwVer);
 
             Button btnOK = new Button();
             btnOK.Text = "OK";

@@ -574,7 +574,7 @@ namespace GV55
                 // XmlDocument.
                 StreamWriter writer = new StreamWriter(dlg.FileName, false, Encoding.UTF8);
                 writer.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
-                writer.WriteLine(string.Format("<Commands Password=\"{0}\" SoftwareName=\"{1}\" SoftwareVer=\"{2}\"{3} DeviceSubVersion=\"{4}\" DeviceAVer=\"{5}\" DeviceVVer=\"{6}\" DeviceIMEI=\"{7}\" DeviceMInfo=\"{8}\" McuVersion=\"{9}\" HardwareVersion=\"{10}\">", Program.strPassword, Program.SOFTWARE_NAME, Program.SOFTWARE_VER, "", Program.Device_SubVersion, Program.Device_AVer, Program.Device_VVer, Program.Device_IMEI, Program.Device_MInfo, Program.SOFTWARE_MCURVer, Program.SOFTWARE_HWVer));
+                writer.WriteLine(string.Format("<Commands Password=\"{0}\" SoftwareName=\"{1}\" SoftwareVer=\"{2}\"{3} DeviceSubVersion=\"{4}\" DeviceAVer=\"{5}\" DeviceVVer=\"{6}\" DeviceIMEI=\"{7}\" DeviceMInfo=\"{8}\" McuVersion=\"{9}\" HardwareVersion=\"{10}\">", Program.strPassword, Program.SOFTWARE_NAME, Program.SOFTWARE_VER, "", Program.Device_SubVersion, Program.Device_AVer, Program.Device_VVer, Program.Device_IMEI, Program.Device_MInfo, Program.Device_McuVer, Program.Device_HwVer));
 
                 //save GTRTO to file
                 int i = CB_SubCommand_GB_GTRTO_BasicSetting.SelectedIndex;

@@ -313,8 +313,8 @@ namespace GV55
                 Program.Device_AVer = "0";
                 Program.Device_VVer = "0";
                 Program.Device_SubVersion = "N/A";
-                Program.SOFTWARE_MCURVer = "N/A";
-                Program.SOFTWARE_HWVer = "N/A";
+                Program.Device_McuVer = "N/A";
+                Program.Device_HwVer = "N/A";
                 TSB_SwitchConnection.Text = "Connect to COM";
                 UpdateCurrentStatus("", "", "");
                 TSMI_ClearQueue_Click(null, null);
@@ -517,12 +517,12 @@ namespace GV55
                                 }
                                 else if (text.Contains("_Mcu") || text.Contains("_mcu"))
                                 {
-                                    Program.SOFTWARE_MCURVer = text;
+                                    Program.Device_McuVer = text;
                                     UpdateCurrentStatus("", "", "");
                                 }
                                 else if (text.Contains("hw"))
                                 {
-                                    Program.SOFTWARE_HWVer = text;
+                                    Program.Device_HwVer = text;
                                     UpdateCurrentStatus("", "", "");
                                 }
                             }

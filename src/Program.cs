@@ -107,12 +107,12 @@ namespace GV55
         /// <summary>
         /// The version of GSM MCU.
         /// </summary>
-        public static string SOFTWARE_MCURVer = "N/A";
+        public static string Device_McuVer = "N/A";
 
         /// <summary>
         /// The hardware version.
         /// </summary>
-        public static string SOFTWARE_HWVer = "N/A";
+        public static string Device_HwVer = "N/A";
         public static string strPassword = "torvanorDM";
 
         /// <summary>
