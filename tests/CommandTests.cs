@@ -10,15 +10,15 @@ using Xunit;
 namespace Torvanor.Tests
 {
     /// <summary>
-    /// The command jobs against the device stand-in.
+    /// The page, all-pages, file and operation log commands against the device stand-in.
     /// </summary>
-    public class CommandJobTests : IDisposable
+    public class CommandTests : IDisposable
     {
         private readonly Unit unit = new Unit();
         private readonly ProgramRun run = new ProgramRun();
         private readonly string folder = Path.Combine(Path.GetTempPath(), "torvanor-" + Guid.NewGuid().ToString("N"));
 
-        public CommandJobTests()
+        public CommandTests()
         {
             Directory.CreateDirectory(folder);
             try
