@@ -253,7 +253,6 @@ namespace GV55
                             sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}", atc.ID, atc.Text, atc.Command[5], atc.Status, atc.Result, atc.SendTime));
                         }
                     }
-                    sw.Close();
                 }
                 new GVMessageBox(string.Format("Export successfully, total is {0} commands", iCount), Program.SOFTWARE_NAME, true).ShowDialog();
             }
